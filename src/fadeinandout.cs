@@ -29,12 +29,14 @@ public class fadeinandout : MonoBehaviour
     {
         gameObject.SetActive(true);
         // Fading from the current alpha lets a fade-in that interrupts a fade-out carry on
-        // smoothly; earlier coroutines keep running alongside and write the same alpha.
+        // smoothly; the earlier fades are stopped first so that only this one writes the alpha.
+        StopAllCoroutines();
         StartCoroutine(FadeinCanvasGroup(canvasGroup.alpha, 1f, fadeDuration));
     }
 
     public void FadeOut()
     {
+        StopAllCoroutines();
         StartCoroutine(FadeoutCanvasGroup(canvasGroup.alpha, 0f, fadeDuration));
     }
 

@@ -65,4 +65,17 @@ public class SceneTests
         Engine.Step(0.5f);
         Assert.False(scene.bubble.activeSelf);
     }
+
+    [Fact]
+    public void BubbleFadingInAgainDuringItsFadeOutStaysShown()
+    {
+        scene.target.gameObject.SendMessage("OnMouseEnter");
+        Engine.Step(1.05f);
+        scene.target.gameObject.SendMessage("OnMouseExit");
+        Engine.Step(0.3f);
+        scene.target.gameObject.SendMessage("OnMouseEnter");
+        Engine.Step(2);
+        Assert.True(scene.bubble.activeSelf);
+        Assert.Equal(1, scene.bubbleGroup.alpha, 2);
+    }
 }
